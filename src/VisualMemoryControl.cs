@@ -1,0 +1,504 @@
+using System;
+using System.Collections.Concurrent;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+
+using System.Xml.XPath;
+
+using Microsoft.VisualStudio;
+using Microsoft.VisualStudio.Shell.Interop;
+
+using EnvDTE;
+using EnvDTE80;
+
+namespace VisualMemory
+{
+    public partial class VisualMemoryControl : UserControl, IVsWindowFrameNotify3
+    {
+        private int _instanceId;
+        private Window _window = null;
+        private DTE2 _dte2 = null;
+        private Debugger _debugger = null;
+        private string _settingsFilename;
+        private bool _forcedVisible = false;
+
+        public int OnClose(ref uint pgrfSaveOptions)
+        {
+            return VSConstants.S_OK;	
+        }
+
+        public int OnDockableChange(int fDockable, int x, int y, int w, int h)
+        {
+            return VSConstants.S_OK;	
+        }
+
+        public int OnMove(int x, int y, int w, int h)
+        {
+            return VSConstants.S_OK;	
+        }
+
+        public int OnShow(int fShow)
+        {
+            switch((__FRAMESHOW)fShow) 
+            {
+                case __FRAMESHOW.FRAMESHOW_WinShown:
+                {
+                    // Sets _window visible only once, on the first show, activation, maximise or
+                    // auto-hide slide. Later events leave visibility alone.
+                    if (!_forcedVisible)
+                    {
+                        _forcedVisible = true;
+                        _window.Visible = true;
+                    }
+                    break;
+                }
+                case __FRAMESHOW.FRAMESHOW_TabActivated:
+                {
+                    if (!_forcedVisible)
+                    {
+                        _forcedVisible = true;
+                        _window.Visible = true;
+                    }
+                    break;
+                }
+                case __FRAMESHOW.FRAMESHOW_TabDeactivated:
+                {
+                    break;
+                }
+                case __FRAMESHOW.FRAMESHOW_WinRestored:
+                {
+                    break;
+                }
+                case __FRAMESHOW.FRAMESHOW_WinMinimized:
+                {
+                    break;
+                }
+                case __FRAMESHOW.FRAMESHOW_WinMaximized:
+                {
+                    if (!_forcedVisible)
+                    {
+                        _forcedVisible = true;
+                        _window.Visible = true;
+                    }
+                    break;
+                }
+                case __FRAMESHOW.FRAMESHOW_WinClosed:
+                {
+                    break;
+                }
+                case __FRAMESHOW.FRAMESHOW_DestroyMultInst:
+                {
+                    break;
+                }
+                case __FRAMESHOW.FRAMESHOW_AutoHideSlideBegin:
+                {
+                    if (!_forcedVisible)
+                    {
+                        _forcedVisible = true;
+                        _window.Visible = true;
+                    }
+                    break;
+                }
+            }
+
+            return VSConstants.S_OK;	
+        }
+
+        public int OnSize(int x, int y, int w, int h)
+        {
+            return VSConstants.S_OK;	
+        }
+
+        public VisualMemoryControl()
+        {
+            try
+            {
+                InitializeComponent();
+
+				// Leaving a text field, changing scale, flip or align, or picking a format all go
+				// through autoUpdate.
+				toolStripTextBoxAddress.Leave += new System.EventHandler(leaveEvent);
+				toolStripTextBoxWidth.Leave += new System.EventHandler(leaveEvent);
+                toolStripTextBoxHeight.Leave += new System.EventHandler(leaveEvent); 
+                toolStripSpinScale.RealControl.ValueChanged += new System.EventHandler(leaveEvent);                
+                toolStripCheckFlip.RealControl.CheckedChanged += new System.EventHandler(leaveEvent);                
+                toolStripCheckAlign.RealControl.CheckedChanged += new System.EventHandler(leaveEvent);                
+        
+                toolStripComboBoxFormat.Items.Add(new FormatItem("8bpp GrayScale", PixelFormat.Format8bppIndexed));
+                // Separator rows use PixelFormat.Undefined, which autoUpdate treats as "nothing to
+                // draw".
+                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------", PixelFormat.Undefined));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("16bpp RGB555", PixelFormat.Format16bppRgb555));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("16bpp RGB565", PixelFormat.Format16bppRgb565));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------", PixelFormat.Undefined));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("24bpp BGR", PixelFormat.Format24bppRgb));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp BGR", PixelFormat.Format32bppRgb));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp BGRA", PixelFormat.Format32bppArgb));
+                // Selects "32bpp BGRA" as the default. The index is taken right after that item is
+                // added, so it stays valid as more items follow.
+                toolStripComboBoxFormat.SelectedIndex = toolStripComboBoxFormat.Items.Count - 1;
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp BGRA*", PixelFormat.Format32bppPArgb));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------", PixelFormat.Undefined));
+                 // These entries reuse the BGR pixel formats and set bgr to true to mark RGB byte
+                 // order.
+                 toolStripComboBoxFormat.Items.Add(new FormatItem("24bpp RGB", PixelFormat.Format24bppRgb, true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp RGB", PixelFormat.Format32bppRgb, true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp ARGB", PixelFormat.Format32bppArgb, true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp ARGB*", PixelFormat.Format32bppPArgb, true));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("-------------", PixelFormat.Undefined));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("48bpp BGR", PixelFormat.Format48bppRgb));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("64bpp BGRA", PixelFormat.Format64bppArgb));
+                toolStripComboBoxFormat.Items.Add(new FormatItem("64bpp BGRA*", PixelFormat.Format64bppPArgb));               
+                // Hooked after the default selection is made, so setting SelectedIndex in the
+                // constructor does not call autoUpdate before _window is assigned.
+                toolStripComboBoxFormat.SelectedIndexChanged += new System.EventHandler(leaveEvent);
+
+				// Forces the scale spinner's host height to 15 while keeping its width.
+				var size = toolStripSpinScale.Size;
+                size = new System.Drawing.Size(size.Width, 15);
+                toolStripSpinScale.Size = size;
+
+			}
+			catch
+			{
+                // Releases the partly built control before passing the exception on.
+                Dispose();
+
+                throw;
+            }
+        }
+
+        public class FormatItem
+        {
+            public string name;
+            public PixelFormat format;
+            public bool bgr;
+            public FormatItem(string name_, PixelFormat format_)
+            {
+                name = name_;
+                format = format_;
+                bgr = false;
+            }
+            public FormatItem(string name_, PixelFormat format_, bool bgr_)
+            {
+                name = name_;
+                format = format_;
+                bgr = bgr_;
+            }
+            public override string ToString()
+            {
+                return name;
+            }
+            /// <summary>
+            /// Returns bits per pixel for the formats listed in the combo box, and 0 for Undefined
+            /// or any other format.
+            /// </summary>
+            public int getDepthBits()
+            {
+                switch(format) 
+                {
+                case PixelFormat.Format8bppIndexed:
+                    return 8;
+                case PixelFormat.Format16bppGrayScale:
+                case PixelFormat.Format16bppRgb555:
+                case PixelFormat.Format16bppRgb565:
+                    return 16;
+                case PixelFormat.Format24bppRgb:
+                    return 24;
+                case PixelFormat.Format32bppRgb:
+                case PixelFormat.Format32bppArgb:
+                case PixelFormat.Format32bppPArgb:
+                    return 32;
+                case PixelFormat.Format48bppRgb:
+                    return 48;
+                case PixelFormat.Format64bppArgb:
+                case PixelFormat.Format64bppPArgb:
+                    return 64;
+                default:
+                    return 0;
+                }
+            }
+        }
+
+        public void leaveEvent(object sender, System.EventArgs e)
+        {
+            autoUpdate();
+        }
+
+		public void autoUpdate()
+		{
+			// Skips the redraw while the window is hidden, while Hold is pressed, while any field
+			// is empty, or while a separator entry (format Undefined) is selected.
+			if (_window.Visible == false ||
+				toolStripButtonGo.Checked ||
+				getAddress().Length == 0 ||
+				getWidth().Length == 0 ||
+				getHeight().Length == 0 ||
+				getFormat().format == PixelFormat.Undefined)
+				return;
+
+			update();
+
+		}
+
+		/// <summary>
+		/// Wraps the caller's memory in a bitmap, scales and optionally flips it into a new bitmap,
+		/// and shows that bitmap in the picture box. The caller must keep buff valid and at least
+		/// height * stride bytes long until this returns, because srcbmp reads it in place.
+		/// </summary>
+		public unsafe void display(byte* buff, uint len, int width, int height, int depth, PixelFormat format)
+        {
+			Bitmap srcbmp = null;
+			Bitmap bmp = null;
+			Graphics dc = null;
+
+			// Both rectangles start half a pixel before the origin so that source and destination
+			// pixel centres line up when scaling.
+			var srcrect = new RectangleF(-0.5f, -0.5f, width + 0.5f, height+ 0.5f);
+
+            System.Drawing.Image oldbmp = null;
+
+            try
+            {
+                bool flip = getFlip();
+
+				// The spinner holds a percentage from 1 to 9999, so scale runs from 0.01 to 99.99.
+				float scale = (float)(getScale() / 100.0);
+				// Truncates toward zero. For example, width 100 at 150% gives 150, and width 3 at
+				// 10% gives 0.
+				int bmp_width = (int) (width * scale);
+				int bmp_height = (int) (height * scale);
+				var dstrect = new RectangleF(-0.5f, -0.5f, bmp_width + 0.5f, bmp_height + 0.5f);
+
+                // create a bitmap object wrapper for the memory..
+                var p = new System.IntPtr(buff);
+                // This bitmap uses buff directly as its pixel data, so it is disposed before
+                // returning and is never kept.
+                srcbmp = new Bitmap(width, height, getStride(width, depth), format, p);
+
+				// The target uses the same pixel format as the source, so both 8bpp and RGB-order
+				// entries are drawn in that format.
+				bmp = new Bitmap(bmp_width, bmp_height, format);               
+				dc = Graphics.FromImage(bmp);
+
+				// If scale > 1, then the image would be blurred if we use the default interpolation mode (bi-linear?), so using
+				// nearest neighbor. Else if scale <= 1, then default interpolation mode yields best results..
+
+				if (scale > 1.0)
+					dc.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+				else
+					dc.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
+
+
+				dc.DrawImage(srcbmp, dstrect, srcrect, GraphicsUnit.Pixel);                
+
+				// Rotate180FlipX flips the image vertically, which turns bottom-up row order into
+				// top-down.
+				if (flip)
+                    bmp.RotateFlip(RotateFlipType.Rotate180FlipX);
+             
+                // The old image is disposed only after the new one is assigned, so the picture box
+                // never holds a disposed image.
+                oldbmp = pictureBox1.Image;
+                pictureBox1.Image = bmp;
+
+                // The picture box is anchored top-left and sized to the bitmap so that it does not
+                // stretch with the panel; the panel's AutoScroll then provides scrollbars.
+                pictureBox1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
+                pictureBox1.Width = bmp_width;
+                pictureBox1.Height = bmp_height;
+
+                pictureBox1.Update();
+
+                if (oldbmp != null)
+                    oldbmp.Dispose();
+
+				if (dc != null)
+					dc.Dispose();
+
+				if (srcbmp != null)
+					srcbmp.Dispose();
+
+				setStatus(len + " bytes read"); 
+            }
+            catch(Exception e)
+            {
+                // Any failure, including a zero or negative size from the Bitmap constructors, is
+                // shown in the status line and not thrown.
+                setStatus(e.Message);
+            }
+        }
+
+        public void shutdown()
+        {
+            // Settings are saved at shutdown.
+            saveSettings();
+        }
+
+		public System.Drawing.Image getTabPicture()
+		{
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(VisualMemoryControl));
+            return ((System.Drawing.Image)(resources.GetObject("toolStripContainer1.ContentPanel.BackgroundImage")));
+		}
+
+        public EnvDTE.Window getWindow()
+        {
+            return _window;
+        }
+
+        public string getAddress()
+        {
+            return toolStripTextBoxAddress.Text;
+        }
+ 
+        public void setAddress(string s)
+        {
+			toolStripTextBoxAddress.Text = s;
+        }
+
+        public string getWidth()
+        {
+            return toolStripTextBoxWidth.Text;
+        }
+
+        public string getHeight()
+        {
+            return toolStripTextBoxHeight.Text;
+        }
+
+
+        public FormatItem getFormat()
+        {
+            return toolStripComboBoxFormat.SelectedItem as FormatItem;
+        }
+
+        /// <summary>
+        /// Rows are padded to a multiple of 4 bytes. For example, width 10 at 24 bits gives 30
+        /// bytes, and (30 + 3) &amp; ~3 gives a stride of 32.
+        /// </summary>
+        public int getStride(int width, int depth)
+        {
+            // rows are padded to a multiple of 4 bytes
+            return ((width * depth / 8) + 3) & ~3;
+        }
+
+        public int getScale()
+        {
+            int val = (int)toolStripSpinScale.RealControl.Value;
+
+			return val;
+        }
+
+        public bool getFlip()
+        {
+            return toolStripCheckFlip.RealControl.Checked;
+        }
+
+        public bool getAlign()
+        {
+            return toolStripCheckAlign.RealControl.Checked;
+        }
+
+        public void setStatus(string s)
+        {
+            // update time...
+            var dt = DateTime.Now;
+            // The time label records when the status last changed, not when memory was read.
+            toolStripLabelTime.Text = dt.ToLongTimeString();
+            // update status...
+            toolStripLabelStatus.Text = s;
+        }
+
+        private void VisualMemoryControl_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        private void textBox1_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void toolStripButtonRefresh_Click(object sender, EventArgs e)
+        {
+            update();
+        }
+
+        private void toolStripButtonGo_Click(object sender, EventArgs e)
+        {
+            // The Hold button is toggled by hand here rather than by CheckOnClick.
+            bool bChecked = !toolStripButtonGo.Checked;
+            toolStripButtonGo.Checked = bChecked;
+
+            // hack to force the update..
+            leaveEvent(sender, e);
+        }
+
+        /// <summary>
+        /// Syncs the menu checks with the real toolbar visibility, since toolbars can change state
+        /// without going through this menu.
+        /// </summary>
+        private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            toolStripMenuAddressToolbar.Checked = toolStripAddress.Visible;
+            toolStripMenuDimensionsToolbar.Checked = toolStripWHD.Visible;
+            toolStripMenuOptionsToolbar.Checked = toolStripOptions.Visible;
+            toolStripMenuScaleToolbar.Checked = toolStripScale.Visible;
+            toolStripMenuStatusToolbar.Checked = toolStripStatus.Visible;
+        }
+
+        private void toolStripMenuAddressToolbar_Click(object sender, EventArgs e)
+        {
+			// CheckOnClick has already flipped Checked before Click fires, so the new state is
+			// read from the menu item.
+			toolStripAddress.Visible = toolStripMenuAddressToolbar.Checked;            
+        }
+
+        private void toolStripMenuDimensionsToolbar_Click(object sender, EventArgs e)
+        {
+			toolStripWHD.Visible = toolStripMenuDimensionsToolbar.Checked;
+        }
+
+        private void toolStripMenuOptionsToolbar_Click(object sender, EventArgs e)
+        {
+            toolStripOptions.Visible = toolStripMenuOptionsToolbar.Checked;
+        }
+
+        private void toolStripMenuScaleToolbar_Click(object sender, EventArgs e)
+        {
+            toolStripScale.Visible = toolStripMenuScaleToolbar.Checked;
+        }
+
+        private void statusBarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            toolStripStatus.Visible = toolStripMenuStatusToolbar.Checked;
+        }
+
+        /// <summary>
+        /// Disposes designer components only when disposing; base.Dispose still runs if that
+        /// throws.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+
+            if (disposing)
+            {
+                try
+                {
+                    if (components != null)
+                    {
+                        components.Dispose();
+                    }
+                }
+				finally
+				{
+					base.Dispose(disposing);
+				}
+            }
+            else
+                base.Dispose(disposing);
+        }
+    }
+}

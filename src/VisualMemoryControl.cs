@@ -3,8 +3,11 @@ using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
+using System.Xml;
 using System.Xml.XPath;
 
 using Microsoft.VisualStudio;
@@ -23,6 +26,17 @@ namespace VisualMemory
         private Debugger _debugger = null;
         private string _settingsFilename;
         private bool _forcedVisible = false;
+
+        private const uint PROCESS_VM_READ = 0x0010;
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern IntPtr OpenProcess(uint dwDesiredAccess, bool bInheritHandle, int dwProcessId);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool ReadProcessMemory(IntPtr hProcess, IntPtr lpBaseAddress, byte[] lpBuffer, UIntPtr nSize, out UIntPtr lpNumberOfBytesRead);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool CloseHandle(IntPtr hObject);
 
         public int OnClose(ref uint pgrfSaveOptions)
         {
@@ -160,6 +174,13 @@ namespace VisualMemory
                 size = new System.Drawing.Size(size.Width, 15);
                 toolStripSpinScale.Size = size;
 
+                // Under Mono a text box or spinner on a tool strip is as wide as its text, so an
+                // empty one gets no width: keeps each at least as wide as designed.
+                toolStripTextBoxAddress.Control.MinimumSize = new System.Drawing.Size(108, 0);
+                toolStripTextBoxWidth.Control.MinimumSize = new System.Drawing.Size(50, 0);
+                toolStripTextBoxHeight.Control.MinimumSize = new System.Drawing.Size(50, 0);
+                toolStripSpinScale.RealControl.MinimumSize = new System.Drawing.Size(50, 0);
+
 			}
 			catch
 			{
@@ -278,9 +299,16 @@ namespace VisualMemory
                 // returning and is never kept.
                 srcbmp = new Bitmap(width, height, getStride(width, depth), format, p);
 
-				// The target uses the same pixel format as the source, so both 8bpp and RGB-order
-				// entries are drawn in that format.
-				bmp = new Bitmap(bmp_width, bmp_height, format);               
+				// 8bpp memory is shown as gray through a gray palette. Graphics.FromImage refuses an
+				// indexed target, so gray is drawn into an opaque 32bpp target; the others keep their format.
+				if (format == PixelFormat.Format8bppIndexed)
+				{
+					var palette = srcbmp.Palette;
+					for (int i = 0; i < palette.Entries.Length; i++)
+						palette.Entries[i] = Color.FromArgb(i, i, i);
+					srcbmp.Palette = palette;
+				}
+				bmp = new Bitmap(bmp_width, bmp_height, format == PixelFormat.Format8bppIndexed ? PixelFormat.Format32bppRgb : format);
 				dc = Graphics.FromImage(bmp);
 
 				// If scale > 1, then the image would be blurred if we use the default interpolation mode (bi-linear?), so using
@@ -328,6 +356,170 @@ namespace VisualMemory
                 // Any failure, including a zero or negative size from the Bitmap constructors, is
                 // shown in the status line and not thrown.
                 setStatus(e.Message);
+            }
+        }
+
+        /// <summary>
+        /// Evaluates the address, width and height fields with the debugger, reads that memory
+        /// from the debugged process and shows it. Any failure is shown in the status line.
+        /// </summary>
+        public unsafe void update()
+        {
+            try
+            {
+                long address = evaluate(getAddress());
+                int width = (int)evaluate(getWidth());
+                int height = (int)evaluate(getHeight());
+                FormatItem item = getFormat();
+                int depth = item.getDepthBits();
+
+                // Rows lie stride bytes apart in memory when Align is checked, packed otherwise;
+                // display() always gets them stride bytes apart.
+                int stride = getStride(width, depth);
+                int rowBytes = getAlign() ? stride : width * depth / 8;
+                var memory = new byte[rowBytes * height];
+                uint len = readMemory(address, memory);
+
+                var buffer = new byte[stride * height];
+                for (int y = 0; y < height; y++)
+                {
+                    Array.Copy(memory, y * rowBytes, buffer, y * stride, rowBytes);
+
+                    // RGB-order entries: swap each pixel's first and third byte into BGR order.
+                    for (int x = 0; item.bgr && x < width; x++)
+                    {
+                        int i = y * stride + x * depth / 8;
+                        byte b = buffer[i];
+                        buffer[i] = buffer[i + 2];
+                        buffer[i + 2] = b;
+                    }
+                }
+
+                fixed (byte* p = buffer)
+                    display(p, len, width, height, depth, item.format);
+            }
+            catch (Exception e)
+            {
+                setStatus(e.Message);
+            }
+        }
+
+        /// <summary>
+        /// Evaluates an expression as a watch window does, so a variable or a number can be typed.
+        /// </summary>
+        private long evaluate(string expression)
+        {
+            Expression e = _debugger.GetExpression(expression, false, -1);
+            if (!e.IsValidValue)
+                throw new ArgumentException(e.Value);
+
+            string value = e.Value.Split(' ')[0];
+            if (value.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+                return Convert.ToInt64(value, 16);
+            return Convert.ToInt64(value);
+        }
+
+        private uint readMemory(long address, byte[] buffer)
+        {
+            Process process = _debugger.CurrentProcess;
+            if (process == null)
+                throw new InvalidOperationException("No process is being debugged.");
+
+            IntPtr handle = OpenProcess(PROCESS_VM_READ, false, process.ProcessID);
+            if (handle == IntPtr.Zero)
+                throw new Win32Exception(Marshal.GetLastWin32Error());
+            try
+            {
+                UIntPtr read;
+                if (!ReadProcessMemory(handle, new IntPtr(address), buffer, new UIntPtr((uint)buffer.Length), out read))
+                    throw new Win32Exception(Marshal.GetLastWin32Error());
+                return (uint)read;
+            }
+            finally
+            {
+                CloseHandle(handle);
+            }
+        }
+
+        /// <summary>
+        /// Hands the control its tool window and the DTE, and reads back this window's settings.
+        /// </summary>
+        public void setWindow(int instanceId, Window window, DTE2 dte2)
+        {
+            _instanceId = instanceId;
+            _window = window;
+            _dte2 = dte2;
+            _debugger = dte2.Debugger;
+            _settingsFilename = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
+                "VisualMemory", "VisualMemory" + _instanceId + ".xml");
+
+            loadSettings();
+        }
+
+        /// <summary>
+        /// Restores the fields, options and toolbars. Setting them runs autoUpdate, so this is
+        /// only called once _window is set. No file (a first start) leaves the defaults.
+        /// </summary>
+        private void loadSettings()
+        {
+            if (!File.Exists(_settingsFilename))
+                return;
+
+            XPathNavigator settings = new XPathDocument(_settingsFilename).CreateNavigator().SelectSingleNode("/VisualMemory");
+
+            setAddress(readSetting(settings, "Address"));
+            toolStripTextBoxWidth.Text = readSetting(settings, "Width");
+            toolStripTextBoxHeight.Text = readSetting(settings, "Height");
+            foreach (FormatItem item in toolStripComboBoxFormat.Items)
+            {
+                if (item.name == readSetting(settings, "Format"))
+                {
+                    toolStripComboBoxFormat.SelectedItem = item;
+                    break;
+                }
+            }
+            toolStripSpinScale.RealControl.Value = decimal.Parse(readSetting(settings, "Scale"));
+            toolStripCheckFlip.RealControl.Checked = bool.Parse(readSetting(settings, "Flip"));
+            toolStripCheckAlign.RealControl.Checked = bool.Parse(readSetting(settings, "Align"));
+
+            toolStripAddress.Visible = toolStripMenuAddressToolbar.Checked = bool.Parse(readSetting(settings, "AddressToolbar"));
+            toolStripWHD.Visible = toolStripMenuDimensionsToolbar.Checked = bool.Parse(readSetting(settings, "DimensionsToolbar"));
+            toolStripOptions.Visible = toolStripMenuOptionsToolbar.Checked = bool.Parse(readSetting(settings, "OptionsToolbar"));
+            toolStripScale.Visible = toolStripMenuScaleToolbar.Checked = bool.Parse(readSetting(settings, "ScaleToolbar"));
+            toolStripStatus.Visible = toolStripMenuStatusToolbar.Checked = bool.Parse(readSetting(settings, "StatusToolbar"));
+        }
+
+        private static string readSetting(XPathNavigator settings, string name)
+        {
+            return settings.SelectSingleNode(name).Value;
+        }
+
+        /// <summary>
+        /// Saves the fields, options and toolbars to this window's own file. A toolbar's Visible
+        /// reads false once the window is hidden, so the menu's checks are saved instead.
+        /// </summary>
+        public void saveSettings()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(_settingsFilename));
+
+            var xmlSettings = new XmlWriterSettings();
+            xmlSettings.Indent = true;
+            using (var writer = XmlWriter.Create(_settingsFilename, xmlSettings))
+            {
+                writer.WriteStartElement("VisualMemory");
+                writer.WriteElementString("Address", getAddress());
+                writer.WriteElementString("Width", getWidth());
+                writer.WriteElementString("Height", getHeight());
+                writer.WriteElementString("Format", getFormat().name);
+                writer.WriteElementString("Scale", getScale().ToString());
+                writer.WriteElementString("Flip", getFlip().ToString());
+                writer.WriteElementString("Align", getAlign().ToString());
+                writer.WriteElementString("AddressToolbar", toolStripMenuAddressToolbar.Checked.ToString());
+                writer.WriteElementString("DimensionsToolbar", toolStripMenuDimensionsToolbar.Checked.ToString());
+                writer.WriteElementString("OptionsToolbar", toolStripMenuOptionsToolbar.Checked.ToString());
+                writer.WriteElementString("ScaleToolbar", toolStripMenuScaleToolbar.Checked.ToString());
+                writer.WriteElementString("StatusToolbar", toolStripMenuStatusToolbar.Checked.ToString());
+                writer.WriteEndElement();
             }
         }
 

@@ -81,30 +81,33 @@ public class VisualMemoryTests : IDisposable
         field<ToolStripButton>("toolStripButtonRefresh").PerformClick();
     }
 
-    /// <summary>Asserts that the shown picture is the sample, the right way up.</summary>
-    private void assertSample(Bitmap shown)
+    /// <summary>
+    /// Asserts that the shown picture is the sample (its gray bytes if asked), the right way up,
+    /// or as it lies in memory: bottom-up.
+    /// </summary>
+    private void assertSample(bool rightWayUp, bool gray)
     {
         Sample sample = _host.Sample;
+        Bitmap shown = picture;
         Assert.Equal(new Size(sample.Width, sample.Height), shown.Size);
         for (int y = 0; y < sample.Height; y++)
             for (int x = 0; x < sample.Width; x++)
-                Assert.Equal(Color.FromArgb(sample.Channel(x, y, 0), sample.Channel(x, y, 1), sample.Channel(x, y, 2)).ToArgb(),
-                             shown.GetPixel(x, y).ToArgb() | unchecked((int)0xff000000));
+            {
+                int row = rightWayUp ? y : sample.Height - 1 - y;
+                Color expected = gray
+                    ? Color.FromArgb(sample.Channel(x, row, 4), sample.Channel(x, row, 4), sample.Channel(x, row, 4))
+                    : Color.FromArgb(sample.Channel(x, row, 0), sample.Channel(x, row, 1), sample.Channel(x, row, 2));
+                Assert.Equal(expected.ToArgb(), shown.GetPixel(x, y).ToArgb() | unchecked((int)0xff000000));
+            }
     }
 
     [Fact]
     public void RefreshShowsTheBytesAtTheAddress()
     {
-        // The sample is stored bottom-up: unflipped, memory row r is the picture's row height-1-r.
         fill("sampleBGRA", "sampleWidth", "sampleHeight", "32bpp BGRA", false, false);
         refresh();
-
         Assert.Equal("8000 bytes read", status);
-        Sample sample = _host.Sample;
-        for (int r = 0; r < sample.Height; r++)
-            for (int x = 0; x < sample.Width; x++)
-                Assert.Equal(Color.FromArgb(255, sample.Channel(x, sample.Height - 1 - r, 0), sample.Channel(x, sample.Height - 1 - r, 1),
-                                            sample.Channel(x, sample.Height - 1 - r, 2)), picture.GetPixel(x, r));
+        assertSample(false, false);
     }
 
     [Fact]
@@ -118,8 +121,9 @@ public class VisualMemoryTests : IDisposable
             Assert.Same(control, window.ViewHelper);
             Assert.True(window.Page.ImageIndex >= 0);
             Assert.Same(window.Window, control.getWindow());
-
             _control = control;
+            Assert.True(field<bool>("_forcedVisible"));
+
             fill("sampleBGRA", "sampleWidth", "sampleHeight", "32bpp BGR", true, false);
             control.setStatus("before");
         }
@@ -140,7 +144,7 @@ public class VisualMemoryTests : IDisposable
 
         // Leaving a field, changing an option or the format redraws.
         foreach (Action change in new Action[] {
-            delegate { field<ToolStripTextBox>("toolStripTextBoxAddress").GetType().GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field<ToolStripTextBox>("toolStripTextBoxAddress"), new object[] { EventArgs.Empty }); },
+            delegate { typeof(ToolStripControlHost).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field<ToolStripTextBox>("toolStripTextBoxAddress"), new object[] { EventArgs.Empty }); },
             delegate { field<toolStripCheckBox>("toolStripCheckAlign").RealControl.Checked = false; field<toolStripCheckBox>("toolStripCheckFlip").RealControl.Checked = false; },
             delegate { setFormat("32bpp RGB"); } })
         {
@@ -206,7 +210,7 @@ public class VisualMemoryTests : IDisposable
         // 32bpp BGR: libgdiplus does not flip a 32bpp ARGB target that has been drawn on (README).
         fill("sampleBGRA", "sampleWidth", "sampleHeight", "32bpp BGR", true, false);
         refresh();
-        assertSample(picture);
+        assertSample(true, false);
     }
 
     [Fact]
@@ -231,18 +235,12 @@ public class VisualMemoryTests : IDisposable
     {
         fill("sampleRGBA", "sampleWidth", "sampleHeight", "32bpp RGB", true, false);
         refresh();
-        assertSample(picture);
+        assertSample(true, false);
 
         fill("sampleGray", "sampleWidth", "sampleHeight", "8bpp GrayScale", true, false);
         refresh();
         Assert.Equal("2000 bytes read", status);
-        Sample sample = _host.Sample;
-        for (int y = 0; y < sample.Height; y++)
-            for (int x = 0; x < sample.Width; x++)
-            {
-                int v = sample.Channel(x, y, 4);
-                Assert.Equal(Color.FromArgb(255, v, v, v), picture.GetPixel(x, y));
-            }
+        assertSample(true, true);
     }
 
     [Fact]

@@ -121,7 +121,7 @@ namespace DevEnv
                 var guid = (Guid)args[1];
                 ToolWindow found = ToolWindows.Find(delegate (ToolWindow w) { return w.Guid == guid; });
                 args[2] = found == null ? null : found.Frame;
-                return found == null ? VSConstants_S_FALSE : 0;
+                return found == null ? S_FALSE : 0;
             });
             var windows = ComStandIn.Create<Windows2>(delegate (string member, object[] args)
             {
@@ -168,7 +168,7 @@ namespace DevEnv
             });
         }
 
-        private const int VSConstants_S_FALSE = 1;
+        private const int S_FALSE = 1;
         private const int E_NOINTERFACE = unchecked((int)0x80004002);
 
         private Debugger createDebugger()

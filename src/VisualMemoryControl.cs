@@ -470,9 +470,10 @@ namespace VisualMemory
             setAddress(readSetting(settings, "Address"));
             toolStripTextBoxWidth.Text = readSetting(settings, "Width");
             toolStripTextBoxHeight.Text = readSetting(settings, "Height");
+            string format = readSetting(settings, "Format");
             foreach (FormatItem item in toolStripComboBoxFormat.Items)
             {
-                if (item.name == readSetting(settings, "Format"))
+                if (item.name == format)
                 {
                     toolStripComboBoxFormat.SelectedItem = item;
                     break;

@@ -354,7 +354,17 @@ namespace VisualMemory
             catch(Exception e)
             {
                 // Any failure, including a zero or negative size from the Bitmap constructors, is
-                // shown in the status line and not thrown.
+                // shown in the status line and not thrown. What was made before the failure is
+                // released, except a bitmap that the picture box already shows.
+				if (dc != null)
+					dc.Dispose();
+
+				if (srcbmp != null)
+					srcbmp.Dispose();
+
+				if (bmp != null && bmp != pictureBox1.Image)
+					bmp.Dispose();
+
                 setStatus(e.Message);
             }
         }

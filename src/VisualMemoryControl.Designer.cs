@@ -38,7 +38,7 @@ namespace VisualMemory
             this.toolStripTextBoxAddress = new System.Windows.Forms.ToolStripTextBox();
             this.toolStripButtonRefresh = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButtonGo = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonHold = new System.Windows.Forms.ToolStripButton();
             this.toolStripScale = new System.Windows.Forms.ToolStrip();
             this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
             this.toolStripSpinScale = new VisualMemory.toolStripNumericUpDownPercent();
@@ -271,7 +271,7 @@ namespace VisualMemory
             this.toolStripTextBoxAddress,
             this.toolStripButtonRefresh,
             this.toolStripSeparator4,
-            this.toolStripButtonGo});
+            this.toolStripButtonHold});
             this.toolStripAddress.Location = new System.Drawing.Point(3, 25);
             this.toolStripAddress.Name = "toolStripAddress";
             this.toolStripAddress.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
@@ -311,17 +311,17 @@ namespace VisualMemory
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripButtonGo
+            // toolStripButtonHold
             // 
-            this.toolStripButtonGo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonGo.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonGo.Image")));
-            this.toolStripButtonGo.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButtonGo.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButtonGo.Margin = new System.Windows.Forms.Padding(0, 1, 3, 2);
-            this.toolStripButtonGo.Name = "toolStripButtonGo";
-            this.toolStripButtonGo.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButtonGo.Text = "Hold";
-            this.toolStripButtonGo.Click += new System.EventHandler(this.toolStripButtonGo_Click);
+            this.toolStripButtonHold.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButtonHold.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonHold.Image")));
+            this.toolStripButtonHold.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripButtonHold.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButtonHold.Margin = new System.Windows.Forms.Padding(0, 1, 3, 2);
+            this.toolStripButtonHold.Name = "toolStripButtonHold";
+            this.toolStripButtonHold.Size = new System.Drawing.Size(23, 22);
+            this.toolStripButtonHold.Text = "Hold";
+            this.toolStripButtonHold.Click += new System.EventHandler(this.toolStripButtonHold_Click);
             // 
             // toolStripScale
             // 
@@ -474,7 +474,7 @@ namespace VisualMemory
         private System.Windows.Forms.ToolStripTextBox toolStripTextBoxHeight;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStrip toolStripOptions;
-        private System.Windows.Forms.ToolStripButton toolStripButtonGo;
+        private System.Windows.Forms.ToolStripButton toolStripButtonHold;
         private System.Windows.Forms.ToolStripComboBox toolStripComboBoxFormat;
         private System.Windows.Forms.ToolStripLabel toolStripLabel1;
         private System.Windows.Forms.PictureBox pictureBox1;

@@ -253,7 +253,7 @@ namespace VisualMemory
 			// Skips the redraw while the window is hidden, while Hold is pressed, while any field
 			// is empty, or while a separator entry (format Undefined) is selected.
 			if (_window.Visible == false ||
-				toolStripButtonGo.Checked ||
+				toolStripButtonHold.Checked ||
 				getAddress().Length == 0 ||
 				getWidth().Length == 0 ||
 				getHeight().Length == 0 ||
@@ -629,11 +629,11 @@ namespace VisualMemory
             update();
         }
 
-        private void toolStripButtonGo_Click(object sender, EventArgs e)
+        private void toolStripButtonHold_Click(object sender, EventArgs e)
         {
             // The Hold button is toggled by hand here rather than by CheckOnClick.
-            bool bChecked = !toolStripButtonGo.Checked;
-            toolStripButtonGo.Checked = bChecked;
+            bool bChecked = !toolStripButtonHold.Checked;
+            toolStripButtonHold.Checked = bChecked;
 
             // hack to force the update..
             leaveEvent(sender, e);

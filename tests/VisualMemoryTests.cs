@@ -66,14 +66,14 @@ public class VisualMemoryTests : IDisposable
     /// <summary>Fills the fields and options without redrawing, the way a user types them.</summary>
     private void fill(string address, string width, string height, string format, bool flip, bool align)
     {
-        field<ToolStripButton>("toolStripButtonGo").PerformClick();
+        field<ToolStripButton>("toolStripButtonHold").PerformClick();
         _control.setAddress(address);
         field<ToolStripTextBox>("toolStripTextBoxWidth").Text = width;
         field<ToolStripTextBox>("toolStripTextBoxHeight").Text = height;
         setFormat(format);
         field<toolStripCheckBox>("toolStripCheckFlip").RealControl.Checked = flip;
         field<toolStripCheckBox>("toolStripCheckAlign").RealControl.Checked = align;
-        field<ToolStripButton>("toolStripButtonGo").PerformClick();
+        field<ToolStripButton>("toolStripButtonHold").PerformClick();
     }
 
     private void refresh()
@@ -171,7 +171,7 @@ public class VisualMemoryTests : IDisposable
     public void HoldStopsRedrawsAndReleasingItRedraws()
     {
         fill("sampleBGRA", "sampleWidth", "sampleHeight", "32bpp BGR", true, false);
-        var hold = field<ToolStripButton>("toolStripButtonGo");
+        var hold = field<ToolStripButton>("toolStripButtonHold");
 
         hold.PerformClick();
         Assert.True(hold.Checked);

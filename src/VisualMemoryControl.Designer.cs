@@ -123,7 +123,7 @@ namespace VisualMemory
             this.toolStripMenuStatusToolbar.Name = "toolStripMenuStatusToolbar";
             this.toolStripMenuStatusToolbar.Size = new System.Drawing.Size(180, 22);
             this.toolStripMenuStatusToolbar.Text = "Status Toolbar";
-            this.toolStripMenuStatusToolbar.Click += new System.EventHandler(this.statusBarToolStripMenuItem_Click);
+            this.toolStripMenuStatusToolbar.Click += new System.EventHandler(this.toolStripMenuStatusToolbar_Click);
             // 
             // toolStripContainer1
             // 

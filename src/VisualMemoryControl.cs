@@ -674,7 +674,7 @@ namespace VisualMemory
             toolStripScale.Visible = toolStripMenuScaleToolbar.Checked;
         }
 
-        private void statusBarToolStripMenuItem_Click(object sender, EventArgs e)
+        private void toolStripMenuStatusToolbar_Click(object sender, EventArgs e)
         {
             toolStripStatus.Visible = toolStripMenuStatusToolbar.Checked;
         }

@@ -155,7 +155,7 @@ namespace VisualMemory
                 toolStripComboBoxFormat.SelectedIndex = toolStripComboBoxFormat.Items.Count - 1;
                 toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp BGRA*", PixelFormat.Format32bppPArgb));
                 toolStripComboBoxFormat.Items.Add(new FormatItem("-------------", PixelFormat.Undefined));
-                 // These entries reuse the BGR pixel formats and set bgr to true to mark RGB byte
+                 // These entries reuse the BGR pixel formats and set rgb to true to mark RGB byte
                  // order.
                  toolStripComboBoxFormat.Items.Add(new FormatItem("24bpp RGB", PixelFormat.Format24bppRgb, true));
                 toolStripComboBoxFormat.Items.Add(new FormatItem("32bpp RGB", PixelFormat.Format32bppRgb, true));
@@ -195,18 +195,18 @@ namespace VisualMemory
         {
             public string name;
             public PixelFormat format;
-            public bool bgr;
+            public bool rgb;
             public FormatItem(string name_, PixelFormat format_)
             {
                 name = name_;
                 format = format_;
-                bgr = false;
+                rgb = false;
             }
-            public FormatItem(string name_, PixelFormat format_, bool bgr_)
+            public FormatItem(string name_, PixelFormat format_, bool rgb_)
             {
                 name = name_;
                 format = format_;
-                bgr = bgr_;
+                rgb = rgb_;
             }
             public override string ToString()
             {
@@ -396,7 +396,7 @@ namespace VisualMemory
                     Array.Copy(memory, y * rowBytes, buffer, y * stride, rowBytes);
 
                     // RGB-order entries: swap each pixel's first and third byte into BGR order.
-                    for (int x = 0; item.bgr && x < width; x++)
+                    for (int x = 0; item.rgb && x < width; x++)
                     {
                         int i = y * stride + x * depth / 8;
                         byte b = buffer[i];

@@ -170,9 +170,7 @@ namespace VisualMemory
                 toolStripComboBoxFormat.SelectedIndexChanged += new System.EventHandler(leaveEvent);
 
 				// Forces the scale spinner's host height to 15 while keeping its width.
-				var size = toolStripSpinScale.Size;
-                size = new System.Drawing.Size(size.Width, 15);
-                toolStripSpinScale.Size = size;
+				toolStripSpinScale.Size = new System.Drawing.Size(toolStripSpinScale.Size.Width, 15);
 
                 // Under Mono a text box or spinner on a tool strip is as wide as its text, so an
                 // empty one gets no width: keeps each at least as wide as designed.
@@ -294,10 +292,9 @@ namespace VisualMemory
 				var dstrect = new RectangleF(-0.5f, -0.5f, bmp_width + 0.5f, bmp_height + 0.5f);
 
                 // create a bitmap object wrapper for the memory..
-                var p = new System.IntPtr(buff);
                 // This bitmap uses buff directly as its pixel data, so it is disposed before
                 // returning and is never kept.
-                srcbmp = new Bitmap(width, height, getStride(width, depth), format, p);
+                srcbmp = new Bitmap(width, height, getStride(width, depth), format, new System.IntPtr(buff));
 
 				// 8bpp memory is shown as gray through a gray palette. Graphics.FromImage refuses an
 				// indexed target, so gray is drawn into an opaque 32bpp target; the others keep their format.
@@ -589,9 +586,7 @@ namespace VisualMemory
 
         public int getScale()
         {
-            int val = (int)toolStripSpinScale.RealControl.Value;
-
-			return val;
+            return (int)toolStripSpinScale.RealControl.Value;
         }
 
         public bool getFlip()
@@ -607,9 +602,8 @@ namespace VisualMemory
         public void setStatus(string s)
         {
             // update time...
-            var dt = DateTime.Now;
             // The time label records when the status last changed, not when memory was read.
-            toolStripLabelTime.Text = dt.ToLongTimeString();
+            toolStripLabelTime.Text = DateTime.Now.ToLongTimeString();
             // update status...
             toolStripLabelStatus.Text = s;
         }
@@ -632,8 +626,7 @@ namespace VisualMemory
         private void toolStripButtonHold_Click(object sender, EventArgs e)
         {
             // The Hold button is toggled by hand here rather than by CheckOnClick.
-            bool bChecked = !toolStripButtonHold.Checked;
-            toolStripButtonHold.Checked = bChecked;
+            toolStripButtonHold.Checked = !toolStripButtonHold.Checked;
 
             // hack to force the update..
             leaveEvent(sender, e);
